@@ -1,0 +1,13 @@
+namespace nGSO
+{
+    /// <summary>
+    /// Decides which neighbour an agent moves toward.
+    /// </summary>
+    public interface INeighbourSelector
+    {
+        /// <summary>
+        /// May throw if the agent has no neighbours to choose from.
+        /// </summary>
+        Agent GetAgentToMoveToward(Agent forAgent);
+    }
+}

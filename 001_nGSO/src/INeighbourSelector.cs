@@ -1,0 +1,11 @@
+namespace nGSO
+{
+    /// <summary>
+    /// Chooses which neighbour an agent moves toward.
+    /// </summary>
+    public interface INeighbourSelector
+    {
+        Agent GetAgentToMoveToward(Agent forAgent);
+
+    }
+}

@@ -118,7 +118,7 @@ namespace nGSO
         /// Euclidean distance over the first dims coordinates; both arrays need at least dims
         /// entries.
         /// </summary>
-        public static double GetDistance(double[] targetLoc, int dims, double[] agentLoc)
+        public static double GetDistance(this double[] targetLoc, int dims, double[] agentLoc)
         {
             var loc = targetLoc;
             double dist = 0;

@@ -2,6 +2,7 @@ using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Diagnostics;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -139,6 +140,7 @@ namespace nGSO
             var configproperties = this.GetType().GetProperties();
             foreach (var property in configproperties)
             {
+                Trace.WriteLine(property.Name + ": " + property.GetValue(this, null));
             }
         }
 

@@ -5,6 +5,9 @@ namespace nGSO
     /// </summary>
     public interface INeighbourSelector
     {
+        /// <summary>
+        /// May throw if the agent has no neighbours to choose from.
+        /// </summary>
         Agent GetAgentToMoveToward(Agent forAgent);
 
     }

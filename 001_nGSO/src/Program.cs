@@ -14,6 +14,7 @@ namespace nGSO
     {
         public static void Main(string[] args)
         {
+            SetDebugToFile();
             var sw = Stopwatch.StartNew();
             // The GsoConfig constructor reads the app settings and compiles the fitness function,
             // so bad settings fail here, before any solving starts.
@@ -33,6 +34,7 @@ namespace nGSO
             TextWriterTraceListener trace = new TextWriterTraceListener(debugLog);
             Debug.Listeners.Add(trace);
             Trace.Listeners.Add(new ConsoleTraceListener());
+            Trace.AutoFlush = true;
             Console.WriteLine("Debug file created " + debugLog.Name);
         }
     }

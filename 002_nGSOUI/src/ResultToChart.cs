@@ -9,7 +9,6 @@ using System.Data;
 using System.Data.EntityClient;
 using System.Data.Objects.SqlClient;
 using nGSO.Model;
-using nGSO.Testing;
 using nGSO.Performance;
 
 namespace nGSO.UI
@@ -164,7 +163,7 @@ namespace nGSO.UI
 
                             // X is the group's MaxIterations value, and Y is the mean overall
                             // efficiency of the tests in that group.
-                            var dp = new DataPoint(item.Key, new[] { avgVal });
+                            var dp = new DataPoint(item.Key, new double[] { avgVal });
                             chName.Points.Add(dp);
 
                         }

@@ -10,12 +10,12 @@ namespace nGSO.NeighbourSelector
             var agentMovingProbability = new Dictionary<Agent, double>();
             var totalLuminiscence = 0.0;
             foreach (var neighbor in forAgent.Neighbors)
-                totalLuminiscence += neighbor.Luminescence - forAgent.Luminescence;
+                totalLuminiscence += neighbor.Luciferin - forAgent.Luciferin;
             foreach (var neighbor in forAgent.Neighbors)
             {
                 // Each share is the neighbour's brightness gain over the total gain; shares sum to
                 // 1 when the total is non-zero.
-                var probability = (neighbor.Luminescence - forAgent.Luminescence)/totalLuminiscence;
+                var probability = (neighbor.Luciferin - forAgent.Luciferin)/totalLuminiscence;
                 agentMovingProbability.Add(neighbor, probability);
             }
             // Ties keep neighbour order, so the first highest-probability neighbour wins; throws

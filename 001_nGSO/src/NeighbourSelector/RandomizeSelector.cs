@@ -14,12 +14,12 @@ namespace nGSO.NeighbourSelector
             var randomProb = _random.NextDouble();
             double currentProbability = 0;
             foreach (var neighbor in forAgent.Neighbors)
-                totalLuminiscence += neighbor.Luminescence - forAgent.Luminescence;
+                totalLuminiscence += neighbor.Luciferin - forAgent.Luciferin;
             foreach (var neighbor in forAgent.Neighbors)
             {
                 // Stores the share on the neighbour, so it is overwritten whenever another agent
                 // evaluates it.
-                neighbor.MovingProbability = (neighbor.Luminescence - forAgent.Luminescence) / totalLuminiscence;
+                neighbor.MovingProbability = (neighbor.Luciferin - forAgent.Luciferin) / totalLuminiscence;
                 currentProbability += neighbor.MovingProbability;
                 // Rounding can leave the running sum below randomProb, and no neighbours gives
                 // nothing to pick; both reach the throw.

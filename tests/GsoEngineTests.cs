@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using nGSO.Config;
+using nGSO.Utils;
+using Xunit;
+
+namespace nGSO.Tests
+{
+    public class GsoEngineTests
+    {
+        [Fact]
+        public void SearchOverTheConfiguredFunctionEndsWithAgentsAtItsOptima()
+        {
+            var config = new GsoConfig();
+            var optima = new OptimumCsvProvider().CreateFromConfigValue(config.SelectedOptimizationTask.EncodedOptima);
+
+            SearchSpace space = new GsoEngine(config).StartGSOSolving();
+
+            Assert.Equal(config.Population, space.Agents.Count);
+            int nearOptimum = space.Agents.Count(a => optima.Any(o => o.GetDistance(2, a.Loc) < 0.3));
+            Assert.True(nearOptimum >= space.Agents.Count * 8 / 10, nearOptimum + " agents near an optimum");
+            foreach (var optimum in optima)
+            {
+                Assert.Contains(space.Agents, a => optimum.GetDistance(2, a.Loc) < 0.3);
+            }
+        }
+
+        [Fact]
+        public void FunctionBodyThatDoesNotCompileStopsTheConfig()
+        {
+            var config = new GsoConfig();
+            config.SelectedOptimizationTask = new OptimizationTaskElement { Name = "broken", FunctionBody = "return loc[0] +;" };
+
+            var error = Assert.Throws<ArgumentNullException>(() => config.CompileFitnessEvaluator());
+            Assert.Contains("Unable to create dynamic assembly!", error.Message);
+        }
+
+        [Fact]
+        public void EngineReportsEachIterationAndMoveAndEnds()
+        {
+            var config = new GsoConfig { MaxIterations = 5 };
+            var engine = new GsoEngine(config);
+            var iterations = new List<int>();
+            int moves = 0;
+            engine.IterationCompleted += (s, e) => iterations.Add(e.Iteration);
+            engine.AgentMoved += (s, e) => moves++;
+            Assert.Equal(GsoEngineStates.Off, engine.CurrentState);
+
+            SearchSpace space = engine.StartGSOSolving();
+
+            Assert.Equal(new[] { 1, 2, 3, 4, 5 }, iterations);
+            Assert.True(moves > 0);
+            Assert.Equal(GsoEngineStates.End, engine.CurrentState);
+            Assert.All(space.Agents, a => Assert.Equal(6, a.History.Count));
+        }
+
+        [Fact]
+        public void PauseHoldsTheRunUntilResumeAndStopEndsItEarly()
+        {
+            var config = new GsoConfig { MaxIterations = 1000 };
+            var engine = new GsoEngine(config);
+            int completed = 0;
+            var paused = new ManualResetEvent(false);
+            engine.IterationCompleted += (s, e) =>
+            {
+                completed = e.Iteration;
+                if (e.Iteration == 3)
+                {
+                    engine.Pause();
+                    paused.Set();
+                }
+            };
+            SearchSpace space = null;
+            var run = new Thread(() => space = engine.StartGSOSolving());
+            run.Start();
+
+            paused.WaitOne();
+            Thread.Sleep(200);
+            Assert.Equal(GsoEngineStates.Paused, engine.CurrentState);
+            Assert.Equal(3, completed);
+            engine.Resume();
+            Assert.Equal(GsoEngineStates.Running, engine.CurrentState);
+            engine.Stop();
+            run.Join();
+
+            Assert.Equal(GsoEngineStates.Stoped, engine.CurrentState);
+            Assert.True(completed < 1000);
+            Assert.All(space.Agents, a => Assert.Equal(completed + 1, a.History.Count));
+        }
+    }
+}

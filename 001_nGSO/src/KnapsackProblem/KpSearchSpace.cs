@@ -13,7 +13,8 @@ namespace nGSO.KnapsackProblem
         private int _kpitems;
         private KPFitnessCalulator _fitnessCalc;
 
-        public KPSearchSpace(GsoConfig config, KpConfigElement kpConfig) : base(config)
+        public KPSearchSpace(GsoConfig config, KpConfigElement kpConfig)
+            : base(config, new KPFitnessCalulator(kpConfig).EvaluateMultimodalFunction)
         {
             // Overrides the shared config's Dims with the item count, so the base class sizes its
             // arrays to match.

@@ -171,7 +171,7 @@ namespace nGSO.Performance
                 perfKpResult.FirstSolutionTestIndx = firstSolution != null ? firstSolution.TestAttempt : 0;
                 perfKpResult.NumberOfTests = kpConf.TestCount;
                 perfKpResult.PerfKpBest =
-                    context.PerfKp.Where(s => s.Weight <= kpConf.MaxCapacity).OrderByDescending(z => z.Cost).First().SolutionId;
+                    peaks.Where(s => s.Weight <= kpConf.MaxCapacity).OrderByDescending(z => z.Cost).First().SolutionId;
                 // Counts attempts in which at least one solution was optimal.
                 perfKpResult.SuccessTests = peaks.GroupBy(s => s.TestAttempt).Where(z => z.Any(t => t.IsOptimum)).Count();
                 perfKpResult.TotalSolutions = peaks.Count();

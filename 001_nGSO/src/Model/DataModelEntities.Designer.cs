@@ -27,24 +27,6 @@ namespace nGSO.Model
             OnContextCreated();
         }
 
-        /// <summary>
-        /// Initialize a new DataModelEntities object.
-        /// </summary>
-        public DataModelEntities(string connectionString) : base(connectionString, "DataModelEntities")
-        {
-            this.ContextOptions.LazyLoadingEnabled = true;
-            OnContextCreated();
-        }
-
-        /// <summary>
-        /// Initialize a new DataModelEntities object.
-        /// </summary>
-        public DataModelEntities(global::System.Data.EntityClient.EntityConnection connection) : base(connection, "DataModelEntities")
-        {
-            this.ContextOptions.LazyLoadingEnabled = true;
-            OnContextCreated();
-        }
-
         #endregion
 
         #region Partial Methods

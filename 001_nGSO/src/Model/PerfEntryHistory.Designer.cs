@@ -10,29 +10,6 @@ namespace nGSO.Model
     [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="nGSO.Model", Name="PerfEntryHistory")]
     public class PerfEntryHistory : global::System.Data.Objects.DataClasses.EntityObject
     {
-        #region Factory Method
-
-        /// <summary>
-        /// Create a new PerfEntryHistory object.
-        /// </summary>
-        /// <param name="perfEntryId">Initial value of the PerfEntryId property.</param>
-        /// <param name="perfTestId">Initial value of the PerfTestId property.</param>
-        /// <param name="iteration">Initial value of the Iteration property.</param>
-        /// <param name="peaks">Initial value of the Peaks property.</param>
-        /// <param name="effecinity">Initial value of the Effecinity property.</param>
-        public static PerfEntryHistory CreatePerfEntryHistory(global::System.Int32 perfEntryId, global::System.Int32 perfTestId, global::System.Int32 iteration, global::System.Int32 peaks, global::System.Single effecinity)
-        {
-            PerfEntryHistory perfEntryHistory = new PerfEntryHistory();
-            perfEntryHistory.PerfEntryId = perfEntryId;
-            perfEntryHistory.PerfTestId = perfTestId;
-            perfEntryHistory.Iteration = iteration;
-            perfEntryHistory.Peaks = peaks;
-            perfEntryHistory.Effecinity = effecinity;
-            return perfEntryHistory;
-        }
-
-        #endregion
-
         #region Simple Properties
     
         /// <summary>

@@ -89,5 +89,39 @@ namespace nGSO.Tests
             Assert.True(completed < 1000);
             Assert.All(space.Agents, a => Assert.Equal(completed + 1, a.History.Count));
         }
+
+        [Fact]
+        public void OneIterationAppliesTheLuciferinMovementAndRangeRules()
+        {
+            var config = new GsoConfig(0.5, 5, 0.4, 2, 3, 1, 0, 0.6, 0.1, 10, new MaximumProbabilitySelector()) { Dims = 2 };
+            var space = new AgentsOnALine(config);
+
+            new GsoEngine(config, space).StartGSOSolving();
+
+            Agent dim = space.Agents[0], bright = space.Agents[1];
+            Assert.Equal(0.6 * 5 + 0.6 * 0, dim.Luciferin, 9);
+            Assert.Equal(0.6 * 5 + 0.6 * 1, bright.Luciferin, 9);
+            Assert.Equal(new[] { 0.1, 0 }, dim.Loc);
+            Assert.Equal(new[] { 1.0, 0 }, bright.Loc);
+            Assert.Equal(3 + 0.5 * (0 - 1), dim.NeighborhoodRange, 9);
+            Assert.Equal(3, bright.NeighborhoodRange, 9);
+        }
+
+        /// <summary>
+        /// Agents start at x = 0, 1, 2, ... and their fitness is x.
+        /// </summary>
+        private class AgentsOnALine : SearchSpace
+        {
+            private int _next;
+
+            public AgentsOnALine(GsoConfig config) : base(config, (agent, loc) => loc[0])
+            {
+            }
+
+            protected override void SetInitialAgentLocation(Random rand, Agent agent)
+            {
+                agent.Loc = new double[] { _next++, 0 };
+            }
+        }
     }
 }

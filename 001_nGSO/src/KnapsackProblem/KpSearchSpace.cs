@@ -11,7 +11,6 @@ namespace nGSO.KnapsackProblem
     {
         private readonly KpConfigElement _kpconfig;
         private int _kpitems;
-        private KPFitnessCalulator _fitnessCalc;
 
         public KPSearchSpace(GsoConfig config, KpConfigElement kpConfig)
             : base(config, new KPFitnessCalulator(kpConfig).EvaluateMultimodalFunction)
@@ -21,7 +20,6 @@ namespace nGSO.KnapsackProblem
             config.Dims = kpConfig.Dims;
             _kpconfig = kpConfig;
             _kpitems = kpConfig.Costs.Count();
-            _fitnessCalc = new KPFitnessCalulator(kpConfig);
         }
 
         protected override void SetInitialAgentLocation(Random rand, Agent agent)

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Xml.Serialization;
 using nGSO.Config;
 using nGSO.Utils;
 using Xunit;
@@ -35,6 +37,32 @@ namespace nGSO.Tests
 
             var error = Assert.Throws<ArgumentNullException>(() => config.CompileFitnessEvaluator());
             Assert.Contains("Unable to create dynamic assembly!", error.Message);
+
+            config.SelectedOptimizationTask = new OptimizationTaskElement { Name = "warning", FunctionBody = "int unused; return loc[0];" };
+            config.CompileFitnessEvaluator();
+            Assert.Equal(2, GsoConfig.FitnessFunPointer.EvaluateMultimodalFunction(null, new double[] { 2, 0 }));
+        }
+
+        [Fact]
+        public void SearchSpaceKeepsItsConfigThroughXml()
+        {
+            var serializer = new XmlSerializer(typeof(SearchSpace));
+            var xml = new StringWriter();
+            serializer.Serialize(xml, new GsoEngine(new GsoConfig { MaxIterations = 1, Population = 7 }).StartGSOSolving());
+
+            var space = (SearchSpace)serializer.Deserialize(new StringReader(xml.ToString()));
+            space.Agents.Clear();
+            space.InitAgents();
+
+            Assert.Equal(7, space.Agents.Count);
+        }
+
+        [Fact]
+        public void AgentsAreEqualByIdAlsoInHashedSets()
+        {
+            var agent = new Agent();
+
+            Assert.Contains(new Agent { Id = agent.Id }, new HashSet<Agent> { agent });
         }
 
         [Fact]
@@ -105,6 +133,17 @@ namespace nGSO.Tests
             Assert.Equal(new[] { 1.0, 0 }, bright.Loc);
             Assert.Equal(3 + 0.5 * (0 - 1), dim.NeighborhoodRange, 9);
             Assert.Equal(3, bright.NeighborhoodRange, 9);
+        }
+
+        [Fact]
+        public void AnAgentMovingTowardANeighbourAtItsOwnLocationStays()
+        {
+            var space = new SearchSpace(new GsoConfig(), (agent, loc) => 0);
+            var mover = new Agent { Loc = new double[] { 1, 2 } };
+
+            space.MoveAgent(mover, new Agent { Loc = new double[] { 1, 2 } });
+
+            Assert.Equal(new double[] { 1, 2 }, mover.NextLoc);
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using nGSO.Config;
+using nGSO.Model;
 using nGSO.Performance;
 using Xunit;
 
@@ -34,6 +35,14 @@ namespace nGSO.Tests
         [Fact]
         public void KpResultIsRecordedAndLinkedToItsTest()
         {
+            var otherConfig = Knapsack.Config(Knapsack.Element());
+            otherConfig.SelectedOptimizationTask = new OptimizationTaskElement { Name = "KP Problem other" };
+            var other = new PerfManager().StartTest(otherConfig);
+            using (var context = PerfDatabase.GetContext())
+            {
+                context.PerfKp.AddObject(new PerfKp { PerfTestId = other.PerfTestId, Cost = 1000, Weight = 0, SolutionId = 99 });
+                context.SaveChanges();
+            }
             var test = Recorded.Knapsack("KP Problem four items");
             try
             {
@@ -56,6 +65,7 @@ namespace nGSO.Tests
             finally
             {
                 Recorded.Delete(test);
+                Recorded.Delete(other);
             }
         }
 

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
+using Be.Meltevia.Framework.Collections.Generic;
 using nGSO.Config;
 using nGSO.Model;
 using nGSO.Performance;
@@ -145,6 +146,17 @@ namespace nGSO.Tests
                 Assert.Contains("Loading version gsov2", messages);
                 Assert.Contains("Get group type normal", messages);
             }
+        }
+
+        [Fact]
+        public void PropertyComparerComparesByANewPropertyOfAnotherType()
+        {
+            var properties = TypeDescriptor.GetProperties(typeof(PerfKp));
+            var comparer = new PropertyComparer<PerfKp>(properties["Cost"], ListSortDirection.Ascending);
+
+            comparer.SetPropertyAndDirection(properties["EncodedSolution"], ListSortDirection.Descending);
+
+            Assert.True(comparer.Compare(new PerfKp { EncodedSolution = "[ 1 ]" }, new PerfKp { EncodedSolution = "[ 0 ]" }) < 0);
         }
 
         [Fact]

@@ -108,6 +108,14 @@ namespace nGSO.Tests
         }
 
         [Fact]
+        public void CountPeaksWithoutOptimaFindsNone()
+        {
+            var calc = new EffecinityCalc(ConfigWithOptima(" "));
+
+            Assert.Equal(0, calc.CountPeaks(new[] { new[] { 0.0, 0.0 } }).TotalPeaks);
+        }
+
+        [Fact]
         public void OptimumCsvProviderReadsInlineAndFileOptima()
         {
             string file = Path.GetTempFileName();
@@ -178,7 +186,37 @@ namespace nGSO.Tests
             var history = space.Agents.SelectMany(a => a.History).ToList();
             Assert.Contains(history, h => h.AppliedGsoV1);
             Assert.Contains(history, h => h.AppliedGosV2);
-            Assert.True(config.RadialSensorRange > range);
+            Assert.Equal(range, config.RadialSensorRange);
+        }
+
+        [Fact]
+        public void RangeExtendersWidenTheIsolatedAgentsOwnRangeOnly()
+        {
+            var config = new GsoConfig();
+            double range = config.RadialSensorRange;
+            var agent = new Agent { NeighborhoodRange = 2 };
+
+            new NeighborhoodRangeExtender().Apply(agent, config, null);
+            new Extensions.NeighborhoodRangeExtender().Apply(agent, config, null);
+
+            Assert.Equal(2 * 1.05 * 1.05, agent.NeighborhoodRange, 9);
+            Assert.Equal(range, config.RadialSensorRange);
+        }
+
+        [Fact]
+        public void OtherVersionJumpsWeighTheCandidateLocation()
+        {
+            var config = new GsoConfig();
+            ObjectiveFunction distanceMoved = (agent, loc) => Math.Abs(loc[0] - agent.Loc[0]);
+            foreach (var jump in new Extensions.BaseAfterAgentMoveExtension[] { new Extensions.ExtendedAgentJump(), new Extensions.SimpleAgentJump() })
+            {
+                var agent = new Agent { Loc = new double[] { 0, 0 }, Fitness = 0 };
+
+                jump.Apply(agent, config, distanceMoved);
+
+                Assert.True(agent.History.Last().AppliedGsoV1, jump.GetType().Name);
+                Assert.NotEqual(0, agent.NextLoc[0]);
+            }
         }
 
         private static GsoConfig ConfigWithOptima(string encodedOptima)

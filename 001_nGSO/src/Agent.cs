@@ -89,7 +89,7 @@ namespace nGSO
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Id.GetHashCode();
         }
     }
 

@@ -10,7 +10,7 @@ namespace nGSO
     {
         /// <summary>
         /// Returns null when there are any compile errors, so callers must check the result; the
-        /// errors themselves are not passed back.
+        /// errors themselves are not passed back. Warnings alone do not stop the compile.
         /// </summary>
         public static Assembly CompileInMemory(string code)
         {
@@ -27,7 +27,7 @@ namespace nGSO
             CSharpProvider.Dispose();
 
             Assembly assembly = null;
-            if (Results.Errors.Count == 0)
+            if (!Results.Errors.HasErrors)
                 assembly = Results.CompiledAssembly;
             return assembly;
         }

@@ -18,8 +18,8 @@ namespace nGSO
         {
             if (agent.Neighbors.Count < config.DesiredNoOfNeighbors)       //agent is isolated, need to extend its range.
             {
-                //update RadialSensorRange
-                config.RadialSensorRange *= 1.05;
+                //update its NeighborhoodRange
+                agent.NeighborhoodRange *= 1.05;
                 var history = agent.History.Last();
                 history.AppliedGosV2 = true;
             }

@@ -12,7 +12,7 @@ namespace nGSO
     public class SearchSpace
     {
         [XmlElement("config")]
-        protected GsoConfig _config
+        public GsoConfig _config
         {
             get;
             set;
@@ -90,14 +90,13 @@ namespace nGSO
             {
                 sum += Math.Pow(differences[d], 2);
             }
-            // When both agents share a location the distance is 0, and the division below yields
-            // NaN coordinates.
+            // When both agents share a location the distance is 0, and the agent stays where it is.
             double mod = Math.Sqrt(sum);
 
             var unitVector = new double[_config.Dims];
             for (int d = 0; d < _config.Dims; d++)
             {
-                unitVector[d] = differences[d] / mod;
+                unitVector[d] = mod == 0 ? 0 : differences[d] / mod;
             }
 
             var result = new double[_config.Dims];

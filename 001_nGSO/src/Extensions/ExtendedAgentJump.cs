@@ -20,9 +20,8 @@ namespace nGSO.Extensions
                     nextLoc[j] = agent.Loc[j] + step;
                 }
                 double prevFitness = agent.Fitness;
-                // The agent's current Loc is evaluated rather than nextLoc, so the move is
-                // compared against present fitness.
-                double evaluatedFitness = fitnessFun(agent, agent.Loc);
+                // The candidate location is evaluated and compared against present fitness.
+                double evaluatedFitness = fitnessFun(agent, nextLoc);
                 if (evaluatedFitness > prevFitness)
                 {
                     agent.NextLoc = nextLoc;

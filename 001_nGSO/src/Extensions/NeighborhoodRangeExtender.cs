@@ -9,11 +9,10 @@ namespace nGSO.Extensions
     {
         public override void Apply(Agent agent, GsoConfig _config, ObjectiveFunction fitnessFun)
         {
-            // Multiplies the shared config's range, so the growth compounds across agents and
-            // calls: 1.0 becomes 1.05, then 1.1025.
+            // Multiplies this agent's own range; the shared config's range stays as it is.
             if (agent.Neighbors.Count < _config.DesiredNoOfNeighbors)
             {
-                _config.RadialSensorRange *= 1.05;
+                agent.NeighborhoodRange *= 1.05;
                 agent.History.Last().AppliedGosV2 = true;
             }
         }

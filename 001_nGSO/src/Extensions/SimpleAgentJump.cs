@@ -21,8 +21,8 @@ namespace nGSO.Extensions
                     newLoc[j] = agent.Loc[j] + step;
                 }
                 double previousFitness = agent.Fitness;
-                // Fitness is evaluated at the current location, not at newLoc.
-                double newFitness = fitnessFun(agent, agent.Loc);
+                // Fitness is evaluated at the candidate location newLoc.
+                double newFitness = fitnessFun(agent, newLoc);
                 if(newFitness > previousFitness)
                 {
                     agent.NextLoc = newLoc;

@@ -53,9 +53,9 @@ namespace nGSO.KnapsackProblem
             {
                 min = _rand.Next(0, goodDifferences);
             }
-            // Random.Next excludes its upper bound, so changes never equals goodDifferences, and
-            // it is 0 when no bits differ.
-            int changes = _rand.Next(min, goodDifferences);
+            // Random.Next excludes its upper bound, so changes runs up to goodDifferences, and it
+            // is 0 when no bits differ.
+            int changes = _rand.Next(min, goodDifferences + 1);
             var changeIndexes = new List<int>();
             for (int index = 0; index < differences.Length; index++)
             {
@@ -70,9 +70,8 @@ namespace nGSO.KnapsackProblem
             }
             for (int chIndex = 0; chIndex < changes; chIndex++)
             {                
-                // The exclusive upper bound of Count-1 means the last remaining index is never
-                // picked, except when Count is 1.
-                int indexToChange = _rand.Next(0, changeIndexes.Count-1);
+                // Any remaining differing index may be picked.
+                int indexToChange = _rand.Next(0, changeIndexes.Count);
                 int changeIndex = changeIndexes[indexToChange];
                 // Flips a differing bit, which sets it equal to the target agent's bit.
                 result[changeIndex] = agentLoc[changeIndex] == 1 ? 0 : 1;                

@@ -45,9 +45,8 @@ namespace nGSO.Performance
                 {
                     csv.FillFromString(u, peaks);
                 }
-
-                _groupedOptimums = u;
             }
+            _groupedOptimums = u;
 
             _minAgentsAtPeak = int.Parse(ConfigurationManager.AppSettings["PerfMinAgetnsAtPeak"]);
             _maxDistanceToPeak = double.Parse(ConfigurationManager.AppSettings["PerfMinAgentRangeFromPeak"]);

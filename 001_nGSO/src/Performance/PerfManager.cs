@@ -170,8 +170,9 @@ namespace nGSO.Performance
                 perfKpResult.CorrectSolutions = correctSolutions.Count();
                 perfKpResult.FirstSolutionTestIndx = firstSolution != null ? firstSolution.TestAttempt : 0;
                 perfKpResult.NumberOfTests = kpConf.TestCount;
-                perfKpResult.PerfKpBest =
-                    peaks.Where(s => s.Weight <= kpConf.MaxCapacity).OrderByDescending(z => z.Cost).First().SolutionId;
+                // When no solution fits the capacity the value falls back to 0, as above.
+                var bestSolution = peaks.Where(s => s.Weight <= kpConf.MaxCapacity).OrderByDescending(z => z.Cost).FirstOrDefault();
+                perfKpResult.PerfKpBest = bestSolution != null ? bestSolution.SolutionId : 0;
                 // Counts attempts in which at least one solution was optimal.
                 perfKpResult.SuccessTests = peaks.GroupBy(s => s.TestAttempt).Where(z => z.Any(t => t.IsOptimum)).Count();
                 perfKpResult.TotalSolutions = peaks.Count();

@@ -17,6 +17,7 @@ namespace nGSO.Visualization
             BindData(space, chart);
             chart.Size = new Size(800, 600);
             chart.SaveImage("result-moving.png", ChartImageFormat.Png);
+            chart.Dispose();
             Chart lastLocChart = CreateChart();
 
             foreach (Agent nextAgent in space.Agents)
@@ -34,6 +35,7 @@ namespace nGSO.Visualization
 
             lastLocChart.Size = new Size(800, 600);
             lastLocChart.SaveImage("result-last-loc.png", ChartImageFormat.Png);
+            lastLocChart.Dispose();
         }
 
         private static void BindData(SearchSpace space, Chart chart)

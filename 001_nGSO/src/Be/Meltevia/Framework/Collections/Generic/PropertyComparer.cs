@@ -10,17 +10,13 @@ namespace Be.Meltevia.Framework.Collections.Generic
     /// </summary>
     public class PropertyComparer<T> : IComparer<T>
     {
-        private readonly IComparer comparer;
+        private IComparer comparer;
         private PropertyDescriptor propertyDescriptor;
         private int reverse;
 
         public PropertyComparer(PropertyDescriptor property, ListSortDirection direction)
         {
-            propertyDescriptor = property;
-            // Looks up Comparer<P>.Default for the property's type through reflection. The
-            // comparer works on boxed values from PropertyDescriptor.GetValue.
-            Type comparerForPropertyType = typeof (Comparer<>).MakeGenericType(property.PropertyType);
-            comparer = (IComparer) comparerForPropertyType.InvokeMember("Default", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.GetProperty, null, null, null);
+            SetPropertyDescriptor(property);
             SetListSortDirection(direction);
         }
 
@@ -37,6 +33,10 @@ namespace Be.Meltevia.Framework.Collections.Generic
         private void SetPropertyDescriptor(PropertyDescriptor descriptor)
         {
             propertyDescriptor = descriptor;
+            // Looks up Comparer<P>.Default for the property's type through reflection. The
+            // comparer works on boxed values from PropertyDescriptor.GetValue.
+            Type comparerForPropertyType = typeof (Comparer<>).MakeGenericType(descriptor.PropertyType);
+            comparer = (IComparer) comparerForPropertyType.InvokeMember("Default", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.GetProperty, null, null, null);
         }
 
         private void SetListSortDirection(ListSortDirection direction)

@@ -149,6 +149,32 @@ namespace nGSO.Tests
         }
 
         [Fact]
+        public void EachIterationComparisonChartHoldsOnlyItsOwnMaxIterations()
+        {
+            string key = "AgentFunction " + Guid.NewGuid();
+            var tests = new[] { Recorded.Search(key, 10, 5), Recorded.Search(key, 10, 8) };
+            try
+            {
+                using (var panel = new Panel())
+                using (var report = new ResultToChart())
+                {
+                    panel.CreateControl();
+
+                    report.IterationGSOVerComparsion(key, panel);
+
+                    Assert.Equal(new[] { 5, 8 }, panel.Controls.Cast<Chart>().Select(c => c.Series.Single().Points.Count).OrderBy(n => n));
+                }
+            }
+            finally
+            {
+                foreach (var test in tests)
+                {
+                    Recorded.Delete(test);
+                }
+            }
+        }
+
+        [Fact]
         public void PropertyComparerComparesByANewPropertyOfAnotherType()
         {
             var properties = TypeDescriptor.GetProperties(typeof(PerfKp));

@@ -52,7 +52,7 @@ namespace nGSO.UI
                                                                                     ).Select(s => new { PerfEntryId = s.d.PerfEntryId, Effecinity = s.d.Effecinity, Iteration = s.d.Iteration, GsoVer = s.t.GsoVer });
 
             var chart = new Chart() { Width = 700 };
-            ChartArea myArea = new ChartArea();
+            ChartArea myArea = new ChartArea("Default");
             myArea.AxisX.Title = "Iteration";
             myArea.AxisX.Minimum = 0;
             myArea.AxisX.Maximum = selCase.MaxIterations;
@@ -212,11 +212,11 @@ namespace nGSO.UI
 
                         chart.ChartAreas.Add(chartArea);
 
-                        // Versions are grouped over the whole population group, not per
-                        // MaxIterations.
-                        foreach (var gsoVer in g.GroupBy(s => s.GsoVer))
+                        // Versions are grouped per MaxIterations, so each chart shows only the
+                        // versions tested at its iteration count.
+                        foreach (var gsoVer in maxIt.GroupBy(s => s.GsoVer))
                         {
-                            AddVersionPoints(funKey, ctx, populationSize, chart, gsoVer);
+                            AddVersionPoints(funKey, ctx, populationSize, maxIt.Key, chart, gsoVer);
                         }
 
                         pnlIterationEffecinity.Invoke(new MethodInvoker(() => pnlIterationEffecinity.Controls.Add(chart)));
@@ -226,17 +226,18 @@ namespace nGSO.UI
             }
         }
 
-        private void AddVersionPoints(string funKey, DataModelEntities ctx, int populationSize, Chart chart, IGrouping<string, PerfTests> gsoVer)
+        private void AddVersionPoints(string funKey, DataModelEntities ctx, int populationSize, int maxIterations, Chart chart, IGrouping<string, PerfTests> gsoVer)
         {
             var gsoVerTypeName = gsoVer.Key;
             ChangeStateInfo("Get group type " + gsoVerTypeName);
             var serie = GetSerieFromGsoType(gsoVerTypeName);
             chart.Series.Add(serie);
-            // The filter is on version, population and function only. History from every matching
-            // test is merged into one series, ordered by iteration.
+            // The filter is on version, population, MaxIterations and function. History from every
+            // matching test is merged into one series, ordered by iteration.
             var query = ctx.PerfTests.
                 Where(s => s.GsoVer == gsoVerTypeName
                     && s.Population == populationSize
+                    && s.MaxIterations == maxIterations
                     && s.FunctionKey == funKey)
                     .SelectMany(s => s.PerfEntryHistory).OrderBy(s => s.Iteration);
 

@@ -170,7 +170,7 @@ namespace nGSO.Tests
 
             Assert.Equal(new[] { typeof(ExtendedAgentJump), typeof(NeighborhoodRangeExtender) }, config.AfterAgentMoveExtensions.Select(e => e.GetType()));
             Assert.All(config.AfterAgentMoveExtensions, e => Assert.False(e.Enabled));
-            Assert.DoesNotContain(space.Agents.SelectMany(a => a.History), h => h.AppliedGsoV1 || h.AppliedGosV2);
+            Assert.DoesNotContain(space.Agents.SelectMany(a => a.History), h => h.AppliedGsoV1 || h.AppliedGsoV2);
             Assert.Equal(range, config.RadialSensorRange);
         }
 
@@ -185,7 +185,7 @@ namespace nGSO.Tests
 
             var history = space.Agents.SelectMany(a => a.History).ToList();
             Assert.Contains(history, h => h.AppliedGsoV1);
-            Assert.Contains(history, h => h.AppliedGosV2);
+            Assert.Contains(history, h => h.AppliedGsoV2);
             Assert.Equal(range, config.RadialSensorRange);
         }
 

@@ -44,7 +44,7 @@ namespace nGSO
         public bool AppliedGsoV1 { get; set; }
 
         [XmlAttribute("gsov2")]
-        public bool AppliedGosV2 { get; set; }
+        public bool AppliedGsoV2 { get; set; }
 
         [XmlArrayItem]
         public double[] Loc { get; set; }

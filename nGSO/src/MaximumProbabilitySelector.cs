@@ -13,23 +13,23 @@ namespace nGSO
         /// </summary>
         public Agent GetAgentToMoveToward(Agent forAgent)
         {
-            var tmp = new Dictionary<Agent, double>();
-            double luccSum = 0d;
+            var probabilities = new Dictionary<Agent, double>();
+            double luciferinSum = 0d;
 
             foreach (var n in forAgent.Neighbors)
             {
-                luccSum += n.Luciferin - forAgent.Luciferin;
+                luciferinSum += n.Luciferin - forAgent.Luciferin;
             }
 
             foreach (var n in forAgent.Neighbors)
             {
                 // Example: the agent has 2 and its neighbours have 5 and 3. The gains are 3 and 1,
                 // the sum is 4, and the shares are 0.75 and 0.25.
-                var p = (n.Luciferin - forAgent.Luciferin) / luccSum;
-                tmp.Add(n, p);
+                var p = (n.Luciferin - forAgent.Luciferin) / luciferinSum;
+                probabilities.Add(n, p);
             }
 
-            return tmp.OrderByDescending(s => s.Value).First().Key;
+            return probabilities.OrderByDescending(s => s.Value).First().Key;
         }
     }
 }

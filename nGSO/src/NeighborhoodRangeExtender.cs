@@ -21,7 +21,7 @@ namespace nGSO
                 //update its NeighborhoodRange
                 agent.NeighborhoodRange *= 1.05;
                 var history = agent.History.Last();
-                history.AppliedGosV2 = true;
+                history.AppliedGsoV2 = true;
             }
         }
     }

@@ -18,8 +18,8 @@ namespace nGSO
             var sw = Stopwatch.StartNew();
             // The GsoConfig constructor reads the app settings and compiles the fitness function,
             // so bad settings fail here, before any solving starts.
-            IGsoEngine _gsoEngine = new GsoEngine(new GsoConfig());
-            _gsoEngine.StartGSOSolving();
+            IGsoEngine gsoEngine = new GsoEngine(new GsoConfig());
+            gsoEngine.StartGSOSolving();
 
             sw.Stop();
             // Ends the process with exit code 0 even if other foreground threads are still

@@ -12,7 +12,7 @@ namespace nGSO
 
         public Agent GetAgentToMoveToward(Agent forAgent)
         {
-            double fitnessSum = 0;
+            double luciferinSum = 0;
             double randomLimit = _random.NextDouble();
             double probabilitySum = 0;
 
@@ -20,12 +20,12 @@ namespace nGSO
             {
                 // Every neighbour is brighter, so each difference is positive and the sum is above
                 // zero whenever the list is non-empty.
-                fitnessSum += agent.Luciferin - forAgent.Luciferin;
+                luciferinSum += agent.Luciferin - forAgent.Luciferin;
             }
 
             foreach (var agent in forAgent.Neighbors)
             {
-                agent.MovingProbability = (agent.Luciferin - forAgent.Luciferin) / fitnessSum;
+                agent.MovingProbability = (agent.Luciferin - forAgent.Luciferin) / luciferinSum;
                 probabilitySum += agent.MovingProbability;
                 // With luciferin 3 and neighbours at 4 and 6, the probabilities are 0.25 and 0.75;
                 // a draw of 0.5 picks the second.

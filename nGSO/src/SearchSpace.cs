@@ -12,7 +12,7 @@ namespace nGSO
     public class SearchSpace
     {
         [XmlElement("config")]
-        public GsoConfig _config
+        public GsoConfig Config
         {
             get;
             set;
@@ -32,7 +32,7 @@ namespace nGSO
 
         public SearchSpace(GsoConfig config)
         {
-            _config = config;
+            Config = config;
             Agents = new List<Agent>();
             // Uses the static fitness pointer on GsoConfig, which must be set before this
             // constructor runs.
@@ -41,7 +41,7 @@ namespace nGSO
 
         public SearchSpace(GsoConfig config, ObjectiveFunction fitnessFun)
         {
-            _config = config;
+            Config = config;
             Agents = new List<Agent>();
             AgentObjectiveFun += fitnessFun;
         }
@@ -49,11 +49,11 @@ namespace nGSO
         public void InitAgents()
         {
             Random rand = new Random();
-            for (int a = 0; a < _config.Population; a++)
+            for (int a = 0; a < Config.Population; a++)
             {
                 Agent agent = GetAgent();
-                agent.Luciferin = _config.DefaultLuminescence;
-                agent.NeighborhoodRange = _config.RadialSensorRange;
+                agent.Luciferin = Config.DefaultLuminescence;
+                agent.NeighborhoodRange = Config.RadialSensorRange;
                 SetInitialAgentLocation(rand, agent);
                 Agents.Add(agent);
             }
@@ -67,11 +67,11 @@ namespace nGSO
 
         protected virtual void SetInitialAgentLocation(Random rand, Agent agent)
         {
-    agent.Loc = new double[_config.Dims];
-    for (int d = 0; d < _config.Dims; d++)
+    agent.Loc = new double[Config.Dims];
+    for (int d = 0; d < Config.Dims; d++)
     {
       // Each coordinate is uniform in (-SpaceSize/2, SpaceSize/2).
-      agent.Loc[d] = rand.NextDouble() * _config.SpaceSize / 2 * (rand.NextDouble()>0.5?1:-1);
+      agent.Loc[d] = rand.NextDouble() * Config.SpaceSize / 2 * (rand.NextDouble()>0.5?1:-1);
     }
   }
 
@@ -79,32 +79,32 @@ namespace nGSO
         {
             var agentLoc = agent.Loc;
             var targetLoc = agentToMoveToward.Loc;
-            var differences = new double[_config.Dims];
-            for (int d = 0; d < _config.Dims; d++)
+            var differences = new double[Config.Dims];
+            for (int d = 0; d < Config.Dims; d++)
             {
                 differences[d] = targetLoc[d] - agentLoc[d];
             }
 
             double sum = 0;
-            for (int d = 0; d < _config.Dims; d++)
+            for (int d = 0; d < Config.Dims; d++)
             {
                 sum += Math.Pow(differences[d], 2);
             }
             // When both agents share a location the distance is 0, and the agent stays where it is.
             double mod = Math.Sqrt(sum);
 
-            var unitVector = new double[_config.Dims];
-            for (int d = 0; d < _config.Dims; d++)
+            var unitVector = new double[Config.Dims];
+            for (int d = 0; d < Config.Dims; d++)
             {
                 unitVector[d] = mod == 0 ? 0 : differences[d] / mod;
             }
 
-            var result = new double[_config.Dims];
-            for (int d = 0; d < _config.Dims; d++)
+            var result = new double[Config.Dims];
+            for (int d = 0; d < Config.Dims; d++)
             {
                 // Moves exactly StepSize along the unit direction toward the target, e.g. target
                 // 3,4 away with step 1 moves by 0.6,0.8.
-                result[d] = agentLoc[d] + unitVector[d] * _config.StepSize;
+                result[d] = agentLoc[d] + unitVector[d] * Config.StepSize;
             }
             agent.NextLoc = result;
         }

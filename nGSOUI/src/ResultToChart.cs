@@ -82,8 +82,8 @@ namespace nGSO.UI
 
                         if (max < itemEffeciency)
                             max = itemEffeciency;
-                        var db = new DataPoint(i, itemEffeciency);
-                        s.Points.Add(db);
+                        var dp = new DataPoint(i, itemEffeciency);
+                        s.Points.Add(dp);
                     }
 
                     chart.Series.Add(s);
@@ -142,9 +142,9 @@ namespace nGSO.UI
                     foreach (var typeSerie in g.GroupBy(s => s.GsoVer))
                     {
                         ChangeStateInfo("Loading version " + typeSerie.Key);
-                        var chName = chart.Series.Add(typeSerie.Key);
-                        chName.ChartType = SeriesChartType.FastPoint;
-                        chName.MarkerSize = 12;
+                        var serie = chart.Series.Add(typeSerie.Key);
+                        serie.ChartType = SeriesChartType.FastPoint;
+                        serie.MarkerSize = 12;
 
                         foreach (var item in typeSerie.GroupBy(s => s.MaxIterations))
                         {
@@ -164,7 +164,7 @@ namespace nGSO.UI
                             // X is the group's MaxIterations value, and Y is the mean overall
                             // efficiency of the tests in that group.
                             var dp = new DataPoint(item.Key, new double[] { avgVal });
-                            chName.Points.Add(dp);
+                            serie.Points.Add(dp);
 
                         }
                     }

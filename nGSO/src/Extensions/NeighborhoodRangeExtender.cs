@@ -7,13 +7,13 @@ namespace nGSO.Extensions
     /// </summary>
     public class NeighborhoodRangeExtender : BaseAfterAgentMoveExtension
     {
-        public override void Apply(Agent agent, GsoConfig _config, ObjectiveFunction fitnessFun)
+        public override void Apply(Agent agent, GsoConfig config, ObjectiveFunction fitnessFun)
         {
             // Multiplies this agent's own range; the shared config's range stays as it is.
-            if (agent.Neighbors.Count < _config.DesiredNoOfNeighbors)
+            if (agent.Neighbors.Count < config.DesiredNoOfNeighbors)
             {
                 agent.NeighborhoodRange *= 1.05;
-                agent.History.Last().AppliedGosV2 = true;
+                agent.History.Last().AppliedGsoV2 = true;
             }
         }
     }

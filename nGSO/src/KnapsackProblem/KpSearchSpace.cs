@@ -39,16 +39,16 @@ namespace nGSO.KnapsackProblem
         {
             var agentLoc = agent.Loc;
             var targetLoc = agentToMoveToward.Loc;
-            var result = new double[_config.Dims];
-            var differences = new double[_config.Dims];
-            for (int d = 0; d < _config.Dims; d++)
+            var result = new double[Config.Dims];
+            var differences = new double[Config.Dims];
+            for (int d = 0; d < Config.Dims; d++)
             {
                 differences[d] = agentLoc[d] == targetLoc[d] ? 0 : 1;
             }
             int goodDifferences = differences.Count(s => s == 1);
             // Scaling by both StepSize and Dims usually pushes min above the number of differing
             // bits, and in that case a random minimum is chosen below.
-            int min = (int)(_config.StepSize * goodDifferences * _config.Dims);
+            int min = (int)(Config.StepSize * goodDifferences * Config.Dims);
             if (goodDifferences<min)
             {
                 min = _rand.Next(0, goodDifferences);
@@ -64,7 +64,7 @@ namespace nGSO.KnapsackProblem
                     changeIndexes.Add(index);
                 }
             }
-            for (int d = 0; d < _config.Dims; d++)
+            for (int d = 0; d < Config.Dims; d++)
             {
                 result[d] = agentLoc[d];
             }

@@ -8,38 +8,38 @@ namespace nGSO.KnapsackProblem
     /// </summary>
     public class KpSolutionTester
     {
-        public IEnumerable<KpResult> GetResult(SearchSpace _kpSpace,KpConfigElement _kpConfig )
+        public IEnumerable<KpResult> GetResult(SearchSpace kpSpace,KpConfigElement kpConfig )
         {
             List<KpResult> result = new List<KpResult>();
             int kpTotalWeight = 0;
             int kpTotalCost = 0;
 
-            foreach (var agent in _kpSpace.Agents)
+            foreach (var agent in kpSpace.Agents)
             {
                 kpTotalWeight = 0;
                 kpTotalCost = 0;
-                var ob = new StringBuilder();
-                ob.Append("[ ");
-                var kpResult = new KpResult(_kpConfig.OptimizedCost, _kpConfig.MaxCapacity);
+                var selectedObjects = new StringBuilder();
+                selectedObjects.Append("[ ");
+                var kpResult = new KpResult(kpConfig.OptimizedCost, kpConfig.MaxCapacity);
 
 
 
                 // Each agent needs at least Iterations history entries.
-                var ai = agent.History[_kpConfig.Iterations - 1];
+                var history = agent.History[kpConfig.Iterations - 1];
 
-                for (var i = 0; i < _kpConfig.Dims; i++)
+                for (var i = 0; i < kpConfig.Dims; i++)
                 {
                     // The cast truncates toward zero, so 1.7 becomes 1 and 0.9 becomes 0.
-                    var tmp = (int)ai.Loc[i];
+                    var selected = (int)history.Loc[i];
                     // Example: loc [1,0,2] with weights [3,5,4] gives 3 + 0 + 8 = 11.
-                    kpTotalWeight += tmp * _kpConfig.Weights[i];
-                    kpTotalCost += tmp * _kpConfig.Costs[i];
-                    ob.Append(tmp);
-                    ob.Append(",");
+                    kpTotalWeight += selected * kpConfig.Weights[i];
+                    kpTotalCost += selected * kpConfig.Costs[i];
+                    selectedObjects.Append(selected);
+                    selectedObjects.Append(",");
                 }
 
                 // Produces a string such as "[ 1,0,2 ]".
-                kpResult.SelectedObjects = ob.ToString().TrimEnd(',') + " ]";
+                kpResult.SelectedObjects = selectedObjects.ToString().TrimEnd(',') + " ]";
                 kpResult.AgentId = agent.Id;
                 kpResult.TotalCost = kpTotalCost;
                 kpResult.TotalWeight = kpTotalWeight;

@@ -31,7 +31,7 @@ namespace nGSO.Performance
             var peaks = conf.EncodedOptima;
 
             var csv = new OptimumCsvProvider();
-            var u = new Dictionary<double[], List<double[]>>();
+            var optimums = new Dictionary<double[], List<double[]>>();
             if (!string.IsNullOrWhiteSpace(peaks))
             {
                 // A value of the form "@file=path@" loads the optima from a CSV file. Any other
@@ -39,14 +39,14 @@ namespace nGSO.Performance
                 var match = Regex.Match(peaks, "@file=(.+)@");
                 if (match.Success)
                 {
-                    csv.FillFromFile(u, match.Groups[1].Value);
+                    csv.FillFromFile(optimums, match.Groups[1].Value);
                 }
                 else
                 {
-                    csv.FillFromString(u, peaks);
+                    csv.FillFromString(optimums, peaks);
                 }
             }
-            _groupedOptimums = u;
+            _groupedOptimums = optimums;
 
             _minAgentsAtPeak = int.Parse(ConfigurationManager.AppSettings["PerfMinAgetnsAtPeak"]);
             _maxDistanceToPeak = double.Parse(ConfigurationManager.AppSettings["PerfMinAgentRangeFromPeak"]);

@@ -111,10 +111,10 @@ namespace nGSO.Performance
         }
 
 
-        public void AddKpResult(PerfTests test, SearchSpace gsoResult, KpConfigElement KPConf, int testAttempt)
+        public void AddKpResult(PerfTests test, SearchSpace gsoResult, KpConfigElement kpConf, int testAttempt)
         {
             var solutionTester = new KpSolutionTester();
-            var results = solutionTester.GetResult(gsoResult, KPConf);
+            var results = solutionTester.GetResult(gsoResult, kpConf);
             using (var context = PerfDatabase.GetContext())
             {
                 context.Attach(test);
@@ -125,7 +125,7 @@ namespace nGSO.Performance
                     // scales to a ratio, e.g. cost 90/100 and weight 110/100 give (90+110)/2/100 =
                     // 1.0.
                     var perfEffecinity
-                        = (1D * result.TotalCost / KPConf.OptimizedCost * 100 + 1D * result.TotalWeight / KPConf.MaxCapacity * 100) /
+                        = (1D * result.TotalCost / kpConf.OptimizedCost * 100 + 1D * result.TotalWeight / kpConf.MaxCapacity * 100) /
                         2D / 100;
                     // Values over 1 are inverted so the score stays in (0, 1]; for example 1.25
                     // becomes 0.8.
@@ -160,10 +160,10 @@ namespace nGSO.Performance
                 test.EndDate = DateTime.Now;
                 context.SaveChanges();
 
-                IQueryable<PerfKp> peaks = context.PerfKp.Where(s => s.PerfTestId == test.PerfTestId);
+                IQueryable<PerfKp> solutions = context.PerfKp.Where(s => s.PerfTestId == test.PerfTestId);
 
                 var perfKpResult = new PerfKpResult();
-                var correctSolutions = peaks.Where(s => s.IsOptimum);
+                var correctSolutions = solutions.Where(s => s.IsOptimum);
                 // The first success is the lowest attempt index; when nothing is optimal the value
                 // falls back to 0, which matches attempt 0 as well.
                 var firstSolution = correctSolutions.OrderBy(s => s.TestAttempt).FirstOrDefault();
@@ -171,11 +171,11 @@ namespace nGSO.Performance
                 perfKpResult.FirstSolutionTestIndx = firstSolution != null ? firstSolution.TestAttempt : 0;
                 perfKpResult.NumberOfTests = kpConf.TestCount;
                 // When no solution fits the capacity the value falls back to 0, as above.
-                var bestSolution = peaks.Where(s => s.Weight <= kpConf.MaxCapacity).OrderByDescending(z => z.Cost).FirstOrDefault();
+                var bestSolution = solutions.Where(s => s.Weight <= kpConf.MaxCapacity).OrderByDescending(z => z.Cost).FirstOrDefault();
                 perfKpResult.PerfKpBest = bestSolution != null ? bestSolution.SolutionId : 0;
                 // Counts attempts in which at least one solution was optimal.
-                perfKpResult.SuccessTests = peaks.GroupBy(s => s.TestAttempt).Where(z => z.Any(t => t.IsOptimum)).Count();
-                perfKpResult.TotalSolutions = peaks.Count();
+                perfKpResult.SuccessTests = solutions.GroupBy(s => s.TestAttempt).Where(z => z.Any(t => t.IsOptimum)).Count();
+                perfKpResult.TotalSolutions = solutions.Count();
                 perfKpResult.Costs = kpConf.EncodedCosts;
                 perfKpResult.Weights = kpConf.EncodedWeights;
                 perfKpResult.DesiredCost = kpConf.OptimizedCost;

@@ -21,11 +21,11 @@ namespace nGSO.Tests
             SearchSpace space = new GsoEngine(config).StartGSOSolving();
 
             Assert.Equal(config.Population, space.Agents.Count);
-            int nearOptimum = space.Agents.Count(a => optima.Any(o => o.GetDistance(2, a.Loc) < 0.3));
+            int nearOptimum = space.Agents.Count(a => optima.Any(o => o.GetDistance(config.Dims, a.Loc) < 0.3));
             Assert.True(nearOptimum >= space.Agents.Count * 8 / 10, nearOptimum + " agents near an optimum");
             foreach (var optimum in optima)
             {
-                Assert.Contains(space.Agents, a => optimum.GetDistance(2, a.Loc) < 0.3);
+                Assert.Contains(space.Agents, a => optimum.GetDistance(config.Dims, a.Loc) < 0.3);
             }
         }
 

@@ -120,14 +120,12 @@ namespace nGSO
         /// </summary>
         public static double GetDistance(this double[] targetLoc, int dims, double[] agentLoc)
         {
-            var loc = targetLoc;
             double dist = 0;
 
             for (int i = 0; i < dims; i++)
-                dist += Math.Pow(agentLoc[i] - loc[i], 2);
+                dist += Math.Pow(agentLoc[i] - targetLoc[i], 2);
 
-            var result = Math.Sqrt(dist);
-            return result;
+            return Math.Sqrt(dist);
         }
     }
 }

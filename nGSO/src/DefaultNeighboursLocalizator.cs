@@ -9,7 +9,6 @@ namespace nGSO
     {
         public void SetAgentNeighbors(Agent agent, IEnumerable<Agent> agents, int dims)
         {
-            var agentloc = agent.Loc;
             // The agent is skipped by Id, so it never becomes its own neighbour.
             var otherAgents = agents.Where(a => a.Id != agent.Id);
             foreach (var otherAgent in otherAgents)

@@ -156,7 +156,7 @@ namespace nGSO
             {
                 if (((string)s).StartsWith(moveExt))
                 {
-                    var ex = Activator.CreateInstance(null, (string)ConfigurationManager.AppSettings[(string)s]).Unwrap() as BaseAfterAgentMoveExtension;
+                    var ex = Activator.CreateInstance(null, ConfigurationManager.AppSettings[(string)s]).Unwrap() as BaseAfterAgentMoveExtension;
                     // Each loaded extension starts out disabled.
                     ex.Enabled = false;
                     AfterAgentMoveExtensions.Add(ex);

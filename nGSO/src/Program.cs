@@ -15,13 +15,11 @@ namespace nGSO
         public static void Main(string[] args)
         {
             SetDebugToFile();
-            var sw = Stopwatch.StartNew();
             // The GsoConfig constructor reads the app settings and compiles the fitness function,
             // so bad settings fail here, before any solving starts.
             IGsoEngine gsoEngine = new GsoEngine(new GsoConfig());
             gsoEngine.StartGSOSolving();
 
-            sw.Stop();
             // Ends the process with exit code 0 even if other foreground threads are still
             // running.
             Environment.Exit(0);

@@ -61,8 +61,7 @@ namespace nGSO
 
         protected virtual Agent GetAgent()
         {
-            Agent agent = new Agent();
-            return agent;
+            return new Agent();
         }
 
         protected virtual void SetInitialAgentLocation(Random rand, Agent agent)

@@ -150,14 +150,8 @@ namespace nGSO.UI
                         {
                             // grupa reprezentująca punkty
 
-                            var minimum = item.Min(s => s.OverallEfficiency);
-                            var minVal = minimum.Value;
-
-                            var maximum = item.Max(s => s.OverallEfficiency);
-                            var maxVal = maximum.Value;
-
                             // Average skips null efficiencies, but .Value throws if every test in
-                            // the group has none. The same applies to Min and Max above.
+                            // the group has none.
                             var val = item.Average(s => s.OverallEfficiency);
                             var avgVal = val.Value;
 

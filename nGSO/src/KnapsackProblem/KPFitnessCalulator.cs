@@ -25,15 +25,14 @@ namespace nGSO.KnapsackProblem
             int weights = 0;
             for (int index = 0; index < kpConfig.Dims; index++)
             {
-                int costInt = kpConfig.Costs[index];
-                cost += costInt * agent.Loc[index];
+                cost += kpConfig.Costs[index] * agent.Loc[index];
                 weights += (int)agent.Loc[index] * kpConfig.Weights[index];
             }
             if (weights > kpConfig.MaxCapacity)
             {
                 // Overweight cost is multiplied by capacity/weight, e.g. cost 200 at weight 120
                 // with capacity 100 gives 200 × 100/120 ≈ 166.7.
-                cost = 1 / ((double)weights / (double)kpConfig.MaxCapacity) * cost;
+                cost = 1 / ((double)weights / kpConfig.MaxCapacity) * cost;
             }
             return cost;
         }

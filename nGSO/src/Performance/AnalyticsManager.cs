@@ -53,9 +53,7 @@ namespace nGSO.Performance
         {
 
             // ToList runs the query now, before the context can be disposed.
-            var q= Context.ExecuteStoreQuery<AnalyticsOptions>(casesQuery).ToList();
-
-            return q;
+            return Context.ExecuteStoreQuery<AnalyticsOptions>(casesQuery).ToList();
         }
 
         public void Dispose()

@@ -11,7 +11,7 @@ namespace nGSO.Performance
         {
             get
             {
-                return (double) DetectedPeaks/(double) TotalPeaks;
+                return (double) DetectedPeaks/TotalPeaks;
             }
         }
     }
